@@ -1,0 +1,12 @@
+namespace LanneDor.MELTANIA.Common
+{
+    public enum CharSets
+    {
+        Numbers,
+        Letters,
+        AllLowerCaseLetters,
+        NumberAndAllLowerCaseLetters,
+        NumberAndLetters,
+        NumberAndUpperCaseLetters
+    }
+}

@@ -1,0 +1,47 @@
+namespace LanneDor.MELTANIA.Common
+{
+    public enum DTable
+    {
+        None = 0,
+        Address = 1,
+        Bank = 2,
+        Borrowing = 3,
+        Cancellation = 4,
+        Client = 5,
+        ClientContact = 6,
+        Company = 7,
+        CompanyAddress = 8,
+        CompanyCurrency = 9,
+        CompanyModule = 10,
+        Contact = 11,
+        Currency = 12,
+        FileData = 13,
+        Forward = 14,
+        Module = 15,
+        Order = 16,
+        Product = 17,
+        RemittancePayment = 18,
+        User = 19,
+        UserModule = 20,
+        Utilisation = 21,
+        CompanyTurnover = 25,
+        CompanyExposure = 26,
+        CompanyDivision = 27,
+        MarketingUser = 28,
+        Invoice = 29,
+        Vessel = 30,
+        Brand = 31,
+        Shipment = 32,
+        ForwardItem = 33,
+
+        OrderUpdate = 100,
+        ShipmentUpdate = 101,
+        InvoiceUpdate = 102,
+        ForwardUpdate = 103,
+        ForwardItemUpdate = 104,
+        BorrowingUpdate = 105,
+        RemittancePaymentUpdate = 106,
+
+        PerformanceRealisation = 200,
+    }
+}

@@ -1,0 +1,8 @@
+namespace LanneDor.MELTANIA.Common
+{
+    public static class Instrument
+    {
+        public const string Spot = "SPOT";
+        public const string Forward = "FWD";
+    }
+}

@@ -1,0 +1,8 @@
+namespace LanneDor.MELTANIA.Common
+{
+    public enum SegmentType
+    {
+        None = 0,
+        FOREX = 1,
+    }
+}

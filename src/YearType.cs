@@ -1,0 +1,8 @@
+namespace LanneDor.MELTANIA.Common
+{
+    public enum YearType
+    {
+        Financial = 1,
+        Calendar = 2,
+    }
+}
