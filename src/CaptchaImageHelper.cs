@@ -21,10 +21,10 @@ namespace LanneDor.MELTANIA.Common
                     val = 1;
                     break;
                 case CharSets.Letters:
-                    val = Random.Next(1, 2);
+                    val = Random.Next(1, 3);
                     break;
                 case CharSets.NumberAndUpperCaseLetters:
-                    val = Random.Next(2, 4);
+                    val = Random.Next(0, 2) * 2;
                     break;
                 default:
                     val = 0;
