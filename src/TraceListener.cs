@@ -114,7 +114,8 @@ namespace LanneDor.MELTANIA.Common
                             );
                         }
                         // insert message into the buffer.
-                        this._messageBuffer += string.Format("[{0}] >> {1}{2}",
+                        if (message != null)
+                            this._messageBuffer += string.Format("[{0}] >> {1}{2}",
                             DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss"), message, Environment.NewLine);
                         // write the data down to the file
                         if (this._messageBuffer.Length > this._maxSize | flush)
@@ -140,6 +141,7 @@ namespace LanneDor.MELTANIA.Common
         /// </summary>
         public override void Flush()
         {
+            this.WriteToFile(null, true);
             base.Flush();
         }
 
