@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Xunit;
@@ -18,17 +17,16 @@ namespace LanneDor.MELTANIA.Common.Tests
         public void TextRoundTripsAndBadInputGivesEmpty()
         {
             var encryption = new Encryption(appSetting.EncryptionKey);
-            var cipherTexts = new[] { "USD/INR 83.25", "Forward booked for ₹ 1,00,000" }.Select(text =>
+            foreach (var text in new[] { "USD/INR 83.25", "Forward booked for ₹ 1,00,000" })
             {
                 var cipher = encryption.Encrypt(text);
                 Assert.NotEqual(text, cipher);
                 Assert.Equal(text, encryption.Decrypt(cipher));
-                return cipher;
-            }).ToList();
+            }
 
             Assert.Equal(12345.67m, encryption.Decrypt<decimal>(encryption.Encrypt((object)12345.67m)));
             Assert.Equal(string.Empty, encryption.Encrypt(string.Empty));
-            Assert.Equal(string.Empty, new Encryption("other-key", appSetting.EncryptionKey.IV).Decrypt(cipherTexts[0]));
+            Assert.Equal(string.Empty, new Encryption("other-key", appSetting.EncryptionKey.IV).Decrypt(encryption.Encrypt("USD/INR 83.25")));
         }
 
         [Fact]
