@@ -49,6 +49,8 @@ namespace LanneDor.MELTANIA.Common
 
         public async Task SetAsync(string key, object value, TimeSpan? expiration = null)
         {
+            if (expiration == null)
+                expiration = TimeSpan.FromMinutes(30);
 
             await SetAsync(key, value, new DistributedCacheEntryOptions { AbsoluteExpirationRelativeToNow = expiration });
         }

@@ -166,8 +166,8 @@ namespace LanneDor.MELTANIA.Common
 
         public void Decrypt(string fileIn, string fileOut)
         {
-            var fin = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            var fout = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
+            using var fin = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
+            using var fout = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
             var iv = Convert.FromBase64String(encryptionKey.IV);
             var pdb = new PasswordDeriveBytes(encryptionKey.Key, iv);
             var alg = Rijndael.Create();

@@ -117,13 +117,13 @@ namespace LanneDor.MELTANIA.Common
         public decimal? LowPrice { get; set; }
         public decimal? ClosePrice { get; set; }
         public decimal? OutrightBuyPrice { get; set; }
-        public string FwdOutrightBid { set { decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val); OutrightBuyPrice = val; } }
+        public string FwdOutrightBid { set { OutrightBuyPrice = decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val) ? val : null; } }
         public decimal? OutrightSellPrice { get; set; }
-        public string FwdOutrightAsk { set { decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val); OutrightSellPrice = val; } }
+        public string FwdOutrightAsk { set { OutrightSellPrice = decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val) ? val : null; } }
         public decimal? OutrightBuyPercent { get; set; }
-        public string BidPercent { set { decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val); OutrightBuyPercent = val; } }
+        public string BidPercent { set { OutrightBuyPercent = decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val) ? val : null; } }
         public decimal? OutrightSellPercent { get; set; }
-        public string SellPercent { set { decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val); OutrightSellPercent = val; } }
+        public string SellPercent { set { OutrightSellPercent = decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var val) ? val : null; } }
         public DateTime? CreatedOn { get; set; }
 
         public ForexRate Clone()

@@ -32,7 +32,7 @@ namespace LanneDor.MELTANIA.Common.Tests
             Assert.Equal("EURINR", rates[1].Symbol);
             Assert.Equal(new DateTime(2026, 12, 18, 10, 0, 0), rates[1].DateTime);
             Assert.Equal(90.5m, rates[1].LastTradedPrice);
-            Assert.Equal(0m, rates[1].OutrightBuyPrice);
+            Assert.Null(rates[1].OutrightBuyPrice);
 
             var copy = rates[0].Clone();
             copy.Symbol = "GBPINR";
