@@ -115,8 +115,10 @@ namespace LanneDor.MELTANIA.Common
                         }
                         // insert message into the buffer.
                         if (message != null)
+                        {
                             this._messageBuffer += string.Format("[{0}] >> {1}{2}",
-                            DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), message, Environment.NewLine);
+                                DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"), message, Environment.NewLine);
+                        }
                         // write the data down to the file
                         if (this._messageBuffer.Length > this._maxSize | flush)
                         {
