@@ -34,8 +34,7 @@ namespace LanneDor.MELTANIA.Common
             var cs = new CryptoStream(ms, alg.CreateEncryptor(), CryptoStreamMode.Write);
             cs.Write(clearData, 0, clearData.Length);
             cs.Close();
-            byte[] encryptedData = ms.ToArray();
-            return encryptedData;
+            return ms.ToArray();
         }
 
         public string Encrypt(object data)
@@ -112,8 +111,7 @@ namespace LanneDor.MELTANIA.Common
             var cs = new CryptoStream(ms, alg.CreateDecryptor(), CryptoStreamMode.Write);
             cs.Write(cipherData, 0, cipherData.Length);
             cs.Close();
-            var decryptedData = ms.ToArray();
-            return decryptedData;
+            return ms.ToArray();
         }
 
         #endregion file encryption
