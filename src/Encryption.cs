@@ -197,8 +197,8 @@ namespace LanneDor.MELTANIA.Common
             {
                 salt = ToHexBytes(saltplainText);
             }
-            var saltStr = ToHexString(pepper);
-            using Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(plainText + saltStr, salt, 11034);// Derive a 32-byte hash from the password and salt
+            var pepperHex = ToHexString(pepper);
+            using Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(plainText + pepperHex, salt, 11034);// Derive a 32-byte hash from the password and salt
             byte[] hash = pbkdf2.GetBytes(32);
             result.PasswordSalt = ToHexString(pbkdf2.Salt);
             result.PasswordHash = ToHexString(hash);
